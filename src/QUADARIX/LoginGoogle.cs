@@ -11,7 +11,7 @@ using PublicLib;
 
 namespace QUADARIX
 {
-    public class LoginGoogle
+    public class LoginGoogleForm : DevExpress.XtraEditors.XtraForm
     {
         private bool m_LOGOUT_YN = false;
 

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PublicLib;
+using QUADARIX;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>Starts the stand-in server on a free port with a fresh copy of its data and drives the forms.</summary>
+    public static class TestHelper
+    {
+        public static U3WCF.Server Server;
+        public static string WorkFile;
+        public static readonly List<string> Messages = new List<string>();
+        public static DialogResult Answer = DialogResult.Yes;
+
+        public static void StartServer()
+        {
+            Server?.Stop();
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            WorkFile = Path.Combine(Path.GetTempPath(), "u3wcf-" + Guid.NewGuid().ToString("N") + ".xml");
+            Server = new U3WCF.Server(port, WorkFile);
+            U3Class.m_DEFAULT_URL = "http://127.0.0.1:" + port + "/U3WCF/";
+            U3Class.m_USER = "U3";
+            ConstClass._LOCALE_MODE = false;
+            ConstClass._DEBUG_MODE = false;
+            ConstClass._LOCALE = "ko-KR";
+            ConstClass._USR_ID = "";
+            Messages.Clear();
+            Answer = DialogResult.Yes;
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\H1").SetValue("COMP_CD", "");
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        /// <summary>Every tick: records and answers open message boxes, then runs the steps in turn, each once it returns true.</summary>
+        public static System.Windows.Forms.Timer Drive(params Func<bool>[] steps)
+        {
+            Queue<Func<bool>> queue = new Queue<Func<bool>>(steps);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.DialogResult = Answer;
+                    return;
+                }
+                if (queue.Count > 0 && queue.Peek()()) queue.Dequeue();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Fills the open login dialog and presses its login button.</summary>
+        public static Func<bool> FillLogin(string compCD, string id, string pwd)
+        {
+            return () =>
+            {
+                LoginForm login = Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible);
+                if (login == null || Field<DevExpress.XtraEditors.LookUpEdit>(login, "lookUpEdit_COMP_CD").DataSource == null) return false;
+                Field<DevExpress.XtraEditors.LookUpEdit>(login, "lookUpEdit_COMP_CD").EditValue = compCD;
+                Field<DevExpress.XtraEditors.TextEdit>(login, "textEdit_LOGIN_ID").Text = id;
+                Field<DevExpress.XtraEditors.TextEdit>(login, "textEdit_PASSWD").Text = pwd;
+                Field<DevExpress.XtraEditors.SimpleButton>(login, "simpleButton_YES").PerformClick();
+                return true;
+            };
+        }
+
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Pumps messages until the condition holds (or fails after 15 s).</summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Starts the server, opens MainForm as Program does and logs in as admin.</summary>
+        public static MainForm LoginAsAdmin(string id = "admin", string pwd = "1234")
+        {
+            StartServer();
+            System.Windows.Forms.Timer timer = Drive(FillLogin("0001", id, pwd));
+            MainForm main = new MainForm();
+            main.Show();
+            WaitFor(() => Field<DevExpress.XtraBars.Bar>(main, "bar_MainMenu").ItemLinks.Count > 1);
+            timer.Stop();
+            return main;
+        }
+    }
+}
