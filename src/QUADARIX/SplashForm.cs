@@ -17,7 +17,7 @@ namespace QUADARIX
         }
         public static void CloseSplash()
         {
-            if (_SPLASH_FORM != null)
+            if (_SPLASH_FORM != null && !_SPLASH_FORM.IsDisposed)
             {
                 _SPLASH_FORM.CloseSplash();
             }
