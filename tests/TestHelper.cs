@@ -40,6 +40,7 @@ namespace Tests
             ConstClass._USR_ID = "";
             Messages.Clear();
             Answer = DialogResult.Yes;
+            AnswerMessageBoxes();
             Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\H1").SetValue("COMP_CD", "");
         }
 
@@ -53,19 +54,31 @@ namespace Tests
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
-        /// <summary>Every tick: records and answers open message boxes, then runs the steps in turn, each once it returns true.</summary>
+        static System.Windows.Forms.Timer _ANSWER;
+
+        /// <summary>Records and answers the open message boxes, on a timer of its own.</summary>
+        static void AnswerMessageBoxes()
+        {
+            _ANSWER?.Stop();
+            _ANSWER = new System.Windows.Forms.Timer { Interval = 100 };
+            _ANSWER.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.DialogResult = Answer;
+                }
+            };
+            _ANSWER.Start();
+        }
+
+        /// <summary>Runs the steps in turn on a timer, each until it returns true.</summary>
         public static System.Windows.Forms.Timer Drive(params Func<bool>[] steps)
         {
             Queue<Func<bool>> queue = new Queue<Func<bool>>(steps);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                {
-                    Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                    box.DialogResult = Answer;
-                    return;
-                }
                 if (queue.Count > 0 && queue.Peek()()) queue.Dequeue();
             };
             timer.Start();
@@ -109,16 +122,59 @@ namespace Tests
             }
         }
 
-        /// <summary>Starts the server, opens MainForm as Program does and logs in as admin.</summary>
+        static System.Windows.Forms.Timer _TIMER;
+
+        /// <summary>Opens MainForm as Program does, logs in with the given steps, and keeps answering message boxes.</summary>
+        public static MainForm Open(params Func<bool>[] loginSteps)
+        {
+            _TIMER?.Stop();
+            _TIMER = Drive(loginSteps);
+            MainForm main = new MainForm();
+            main.Show();
+            WaitFor(() => main.IsDisposed || Field<DevExpress.XtraBars.Bar>(main, "bar_MainMenu").ItemLinks.Count > 1);
+            return main;
+        }
+
+        /// <summary>Starts the server and logs in as admin (or the given user of company 0001).</summary>
         public static MainForm LoginAsAdmin(string id = "admin", string pwd = "1234")
         {
             StartServer();
-            System.Windows.Forms.Timer timer = Drive(FillLogin("0001", id, pwd));
-            MainForm main = new MainForm();
-            main.Show();
-            WaitFor(() => Field<DevExpress.XtraBars.Bar>(main, "bar_MainMenu").ItemLinks.Count > 1);
-            timer.Stop();
-            return main;
+            return Open(FillLogin("0001", id, pwd));
+        }
+
+        public static void Close(Form main)
+        {
+            if (!main.IsDisposed) main.Close();
+            Pump(200);
+            _TIMER?.Stop();
+            _ANSWER?.Stop();
+        }
+
+        public static T Item<T>(object main, string name) where T : DevExpress.XtraBars.BarItem
+        {
+            return Field<T>(main, name);
+        }
+
+        /// <summary>An item of the main menu as the user sees it, by its captions.</summary>
+        public static ToolStripMenuItem MenuItem(Form main, params string[] path)
+        {
+            ToolStripItemCollection items = Field<DevExpress.XtraBars.BarDockControl>(main, "barDockControlTop").Controls.OfType<MenuStrip>().Single().Items;
+            ToolStripMenuItem item = null;
+            foreach (string caption in path)
+            {
+                item = items.OfType<ToolStripMenuItem>().First(i => i.Text == caption);
+                item.ShowDropDown();
+                items = item.DropDownItems;
+            }
+            return item;
+        }
+
+        /// <summary>The server's tables as the server last wrote them.</summary>
+        public static System.Data.DataSet ServerData()
+        {
+            System.Data.DataSet data = new System.Data.DataSet();
+            data.ReadXml(WorkFile, System.Data.XmlReadMode.ReadSchema);
+            return data;
         }
     }
 }

@@ -159,11 +159,11 @@ namespace DevExpress.XtraBars
             foreach (KeyValuePair<ToolStripItem, BarItemLink> view in m_Views) UpdateView(view.Key, view.Value);
         }
 
-        internal static void Fill(ToolStripItemCollection target, BarItemLinkCollection links, bool inMenu)
+        internal static void Fill(ToolStripItemCollection target, BarItemLinkCollection links, bool inMenu, bool rightFromEdge = false)
         {
             target.Clear();
             // a tool bar lays right-aligned items from the right edge: add them last, in reverse
-            Func<BarItemLink, bool> right = l => !inMenu && l.Item.Alignment == BarItemLinkAlignment.Right;
+            Func<BarItemLink, bool> right = l => rightFromEdge && l.Item.Alignment == BarItemLinkAlignment.Right;
             foreach (BarItemLink link in links.All.Where(l => !right(l)))
             {
                 if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
@@ -323,7 +323,7 @@ namespace DevExpress.XtraBars
         {
             if (m_Strip == null) return;
             m_Strip.SuspendLayout();
-            BarItem.Fill(m_Strip.Items, ItemLinks, false);
+            BarItem.Fill(m_Strip.Items, ItemLinks, false, !(m_Strip is StatusStrip));
             m_Strip.ResumeLayout();
         }
     }
