@@ -40,7 +40,6 @@ namespace Tests
             ConstClass._USR_ID = "";
             Messages.Clear();
             Answer = DialogResult.Yes;
-            AnswerMessageBoxes();
             Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\H1").SetValue("COMP_CD", "");
         }
 
@@ -128,6 +127,7 @@ namespace Tests
         public static MainForm Open(params Func<bool>[] loginSteps)
         {
             _TIMER?.Stop();
+            AnswerMessageBoxes();
             _TIMER = Drive(loginSteps);
             MainForm main = new MainForm();
             main.Show();
