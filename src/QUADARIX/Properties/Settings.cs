@@ -2,35 +2,42 @@ using System.Configuration;
 
 namespace QUADARIX.Properties
 {
-    internal sealed class Settings : ApplicationSettingsBase
+    /// <summary>프로그램 설정: App.config 의 appSettings, 없으면 기본값</summary>
+    internal sealed class Settings
     {
-        public static Settings Default { get; } = (Settings)Synchronized(new Settings());
+        public static Settings Default { get; } = new Settings();
 
-        [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8733/U3WCF/")]
-        public string DEFAULT_URL { get { return (string)this["DEFAULT_URL"]; } }
+        static string Get(string name, string defaultValue)
+        {
+            return ConfigurationManager.AppSettings[name] ?? defaultValue;
+        }
 
-        [ApplicationScopedSetting, DefaultSettingValue("U3")]
-        public string USER { get { return (string)this["USER"]; } }
+        public string DEFAULT_URL { get { return Get("DEFAULT_URL", "http://127.0.0.1:8733/U3WCF/"); } }
 
-        [ApplicationScopedSetting, DefaultSettingValue("QUADARIX")]
-        public string COMP_NM { get { return (string)this["COMP_NM"]; } }
+        public string USER { get { return Get("USER", "U3"); } }
 
-        [ApplicationScopedSetting, DefaultSettingValue("CommonService2.svc")]
-        public string SERVICE_URL { get { return (string)this["SERVICE_URL"]; } }
+        public string COMP_NM { get { return Get("COMP_NM", "QUADARIX"); } }
 
-        [ApplicationScopedSetting, DefaultSettingValue("deploy")]
-        public string DEPLOY_URL { get { return (string)this["DEPLOY_URL"]; } }
+        public string SERVICE_URL { get { return Get("SERVICE_URL", "CommonService2.svc"); } }
 
-        [ApplicationScopedSetting, DefaultSettingValue("UpdateService.svc")]
-        public string UPDATE_SERVICE { get { return (string)this["UPDATE_SERVICE"]; } }
+        public string DEPLOY_URL { get { return Get("DEPLOY_URL", "deploy"); } }
 
-        [ApplicationScopedSetting, DefaultSettingValue("MenuUpload.aspx")]
-        public string MENU_UPLOAD_ASP { get { return (string)this["MENU_UPLOAD_ASP"]; } }
+        public string UPDATE_SERVICE { get { return Get("UPDATE_SERVICE", "UpdateService.svc"); } }
 
-        [ApplicationScopedSetting, DefaultSettingValue("False")]
-        public bool LOCALE_MODE { get { return (bool)this["LOCALE_MODE"]; } }
+        public string MENU_UPLOAD_ASP { get { return Get("MENU_UPLOAD_ASP", "MenuUpload.aspx"); } }
 
-        [ApplicationScopedSetting, DefaultSettingValue("False")]
-        public bool DEBUG_MODE { get { return (bool)this["DEBUG_MODE"]; } }
+        public bool LOCALE_MODE { get { return bool.Parse(Get("LOCALE_MODE", "False")); } }
+
+        public bool DEBUG_MODE { get { return bool.Parse(Get("DEBUG_MODE", "False")); } }
+
+        public string GOOGLE_AUTH_URL { get { return Get("GOOGLE_AUTH_URL", "http://127.0.0.1:8734/o/oauth2/v2/auth"); } }
+
+        public string GOOGLE_TOKEN_URL { get { return Get("GOOGLE_TOKEN_URL", "http://127.0.0.1:8734/token"); } }
+
+        public string GOOGLE_API_URL { get { return Get("GOOGLE_API_URL", "http://127.0.0.1:8734/"); } }
+
+        public string GOOGLE_CLIENT_ID { get { return Get("GOOGLE_CLIENT_ID", "quadarix-desktop"); } }
+
+        public string GOOGLE_CLIENT_SECRET { get { return Get("GOOGLE_CLIENT_SECRET", "quadarix-desktop-secret"); } }
     }
 }
