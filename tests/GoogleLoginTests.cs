@@ -18,7 +18,7 @@ namespace Tests
             StartServer();
             U3Class.m_USER = "U3BMMES";
             GoogleAuth.Server google = new GoogleAuth.Server(18734) { Account = "nobody@quadarix.example" };
-            Environment.SetEnvironmentVariable("BROWSER", "curl -sL");
+            Environment.SetEnvironmentVariable("BROWSER", "curl -sL -o /dev/null");
 
             Func<bool> signIn = () =>
             {
