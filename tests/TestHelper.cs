@@ -48,11 +48,6 @@ namespace Tests
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
-        public static object Call(object target, string name, params object[] args)
-        {
-            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-        }
-
         static System.Windows.Forms.Timer _ANSWER;
 
         /// <summary>Records and answers the open message boxes, on a timer of its own.</summary>
