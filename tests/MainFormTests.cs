@@ -103,13 +103,14 @@ namespace Tests
             Field<TreeList>(main, "treeList_Menu").Nodes[0].Expanded = true;
             Item<BarButtonItem>(main, "barButtonItem_MyInfo").PerformClick();
             WaitFor(() => main.MdiChildren.Length == 1);
+            Assert.True(Item<BarLargeButtonItem>(main, "barLargeButtonItem_Search").Enabled);
 
             bool cancelled = false;
             Drive(() =>
             {
                 LoginForm login = Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible);
                 if (login == null) return false;
-                cancelled = main.MdiChildren.Length == 0;
+                cancelled = main.MdiChildren.Length == 0 && !Item<BarLargeButtonItem>(main, "barLargeButtonItem_Search").Enabled;
                 Field<SimpleButton>(login, "simpleButton_CANCEL").PerformClick();
                 return true;
             });

@@ -32,7 +32,7 @@ namespace PublicLib
                 if (ConstClass._MAIN != null)
                     ConstClass._MAIN.EnableToolButton();
             };
-            this.FormClosed += delegate
+            this.Disposed += delegate
             {
                 if (ConstClass._MAIN != null && ConstClass._MAIN.IsHandleCreated)
                     ConstClass._MAIN.BeginInvoke(new MethodInvoker(ConstClass._MAIN.EnableToolButton));
