@@ -68,6 +68,16 @@ namespace Tests
             WaitFor(() => main.ActiveMdiChild?.GetType().Name == "MyInfoManager");
             Assert.True(Item<BarLargeButtonItem>(main, "barLargeButtonItem_Search").Enabled);
             Assert.False(Item<BarLargeButtonItem>(main, "barLargeButtonItem_New").Enabled);
+
+            Field<GridView>(main, "gridView_Menu").FocusedRowHandle = 0;
+            Raise(Field<GridControl>(main, "gridControl_Menu"), "OnKeyPress", new KeyPressEventArgs('\r'));
+            WaitFor(() => main.ActiveMdiChild?.GetType().Name == "BmInitialManager");
+            Assert.True(Item<BarLargeButtonItem>(main, "barLargeButtonItem_New").Enabled);
+            MenuItem(main, "시스템관리", "나의 정보").PerformClick();
+            WaitFor(() => main.ActiveMdiChild?.GetType().Name == "MyInfoManager");
+            Assert.True(Item<BarLargeButtonItem>(main, "barLargeButtonItem_Save").Enabled);
+            Assert.False(Item<BarLargeButtonItem>(main, "barLargeButtonItem_New").Enabled);
+            Assert.Equal(3, main.MdiChildren.Length);
             Assert.Empty(Messages);
             Close(main);
         }

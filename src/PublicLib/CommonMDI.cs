@@ -27,11 +27,6 @@ namespace PublicLib
 
         public CommonMDI()
         {
-            this.Activated += delegate
-            {
-                if (ConstClass._MAIN != null)
-                    ConstClass._MAIN.EnableToolButton();
-            };
             this.Disposed += delegate
             {
                 if (ConstClass._MAIN != null && ConstClass._MAIN.IsHandleCreated)

@@ -18,6 +18,13 @@ namespace PublicLib
         public virtual void initLayout(string nameSpace, string className, string gridView) { }
         public virtual ResultClass GetCustEmailList(string search) { return new ResultClass(); }
 
+        /// <summary>업무 화면이 활성화될 때마다(열린 화면을 앞으로 가져올 때도) 툴바 버튼을 화면에 맞춘다.</summary>
+        protected override void OnMdiChildActivate(EventArgs e)
+        {
+            base.OnMdiChildActivate(e);
+            EnableToolButton();
+        }
+
         /// <summary>메뉴 DLL 을 읽어 업무 화면을 MDI 자식으로 띄운다.</summary>
         public void runWorkForm(string menuFile, string menuClass, string menuID, string kor, string vn, string ind, string cn, string eng, string dual_yn, int searchYN, int newYN, int refreshYN, int updateYN, int deleteYN, int saveYN, int printYN, int excelYN, params object[] args)
         {
@@ -52,7 +59,6 @@ namespace PublicLib
             form.WindowState = FormWindowState.Maximized;
             form.Show();
             form.Activate();
-            EnableToolButton();
         }
     }
 }
