@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -86,10 +87,17 @@ namespace Tests
         }
 
         [Fact]
-        public void RemoteSupport_WithoutAddress_SaysNoneIsRegistered()
+        public void RemoteSupport_OpensRegisteredAddress_OrSaysNoneIsRegistered()
         {
+            string opened = Path.GetTempFileName(), browser = opened + ".sh";
+            File.WriteAllText(browser, "echo \"$1\" >> " + opened + "\n");
+            Environment.SetEnvironmentVariable("BROWSER", "sh " + browser);
             MainForm main = LoginAsAdmin();
-            Assert.Equal("https://support.quadarix.example/remote", ConstClass._REMOTE_URL);
+            Item<BarLargeButtonItem>(main, "barLargeButtonItem_Remote").PerformClick();
+            WaitFor(() => File.ReadAllText(opened).Length > 0);
+            Assert.Equal("https://support.quadarix.example/remote\n", File.ReadAllText(opened));
+            Assert.Empty(Messages);
+
             ConstClass._REMOTE_URL = "";
             Item<BarLargeButtonItem>(main, "barLargeButtonItem_Remote").PerformClick();
             Assert.Equal("원격지원 주소가 등록되지 않았습니다.", Messages.Last());

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -29,6 +30,15 @@ namespace PublicLib
         public static bool isEqual(object value1, object value2)
         {
             return toStr(value1, "").Trim() == toStr(value2, "").Trim();
+        }
+
+        /// <summary>주소를 브라우저로 연다. 리눅스(Mono)에서는 URL 을 셸로 열 수 없어 xdg-open 으로 연다.</summary>
+        public static void OpenBrowser(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + url + "\"");
+            else
+                Process.Start(url);
         }
 
         public static void SetLocalIPAddress()

@@ -19,14 +19,12 @@ namespace QUADARIX
     {
         private bool m_LOGOUT_YN = false;
 
-        /// <summary>리눅스(Mono)에서는 URL 을 셸로 열 수 없어 xdg-open 으로 브라우저를 연다.</summary>
+        /// <summary>인증 페이지를 UtilClass.OpenBrowser 로 연다 (리눅스에서도).</summary>
         class BrowserCodeReceiver : LocalServerCodeReceiver
         {
             protected override bool OpenBrowser(string url)
             {
-                if (Environment.OSVersion.Platform != PlatformID.Unix)
-                    return base.OpenBrowser(url);
-                System.Diagnostics.Process.Start("xdg-open", "\"" + url + "\"");
+                UtilClass.OpenBrowser(url);
                 return true;
             }
         }

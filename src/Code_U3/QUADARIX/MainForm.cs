@@ -363,7 +363,7 @@ namespace QUADARIX
                 try
                 {
                     if (UtilClass.isNull(ConstClass._REMOTE_URL) == false)
-                        System.Diagnostics.Process.Start(ConstClass._REMOTE_URL);
+                        UtilClass.OpenBrowser(ConstClass._REMOTE_URL);
                     else
                         throw new Exception("원격지원 주소가 등록되지 않았습니다.");
                 }
