@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -52,7 +53,7 @@ namespace ClientLib.CommonService2
                 param.Columns.Add("VALUE");
                 param.Columns.Add("DIRECTION");
                 foreach (SerializedSqlParam p in sqlParams ?? new SerializedSqlParam[0])
-                    param.Rows.Add(p.ParameterName, p.SqlDbType.ToString(), p.Value == null ? null : Convert.ToString(p.Value), p.Direction.ToString());
+                    param.Rows.Add(p.ParameterName, p.SqlDbType.ToString(), p.Value == null ? null : p.Value is byte[] ? Convert.ToBase64String((byte[])p.Value) : p.Value is DateTime ? ((DateTime)p.Value).ToString("o") : Convert.ToString(p.Value, CultureInfo.InvariantCulture), p.Direction.ToString());
 
                 foreach (ResultData table in tables ?? new ResultData[0])
                     request.Tables.Add(table.TableData.Copy());
