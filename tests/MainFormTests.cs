@@ -1,8 +1,11 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using ClientLib;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
@@ -35,13 +38,13 @@ namespace Tests
             Assert.Equal("Admin", ConstClass._REG.GetValue("USR_ID"));
             Assert.Equal("프로그램 로그인 완료.", ServerData().Tables["SYS_LOG"].Rows[0]["LOG_MSG"]);
 
-            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            ClientLib.ClientClass.SetData("U3SaveSysLog", new[] {
-                ClientLib.ClientClass.CreateSqlParameter("IP_NO", SqlDbType.Decimal, 1.5m, ParameterDirection.Input),
-                ClientLib.ClientClass.CreateSqlParameter("PC_NM", SqlDbType.DateTime, new DateTime(2026, 12, 11, 8, 30, 0, 250), ParameterDirection.Input),
-                ClientLib.ClientClass.CreateSqlParameter("LOG_MSG", SqlDbType.VarBinary, new byte[] { 1, 2, 3 }, ParameterDirection.Input) });
-            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            ClientClass.SetData("U3SaveSysLog", new[] {
+                ClientClass.CreateSqlParameter("IP_NO", SqlDbType.Decimal, 1.5m, ParameterDirection.Input),
+                ClientClass.CreateSqlParameter("PC_NM", SqlDbType.DateTime, new DateTime(2026, 12, 11, 8, 30, 0, 250), ParameterDirection.Input),
+                ClientClass.CreateSqlParameter("LOG_MSG", SqlDbType.VarBinary, new byte[] { 1, 2, 3 }, ParameterDirection.Input) });
+            Thread.CurrentThread.CurrentCulture = culture;
             DataRow log = ServerData().Tables["SYS_LOG"].Rows[1];
             Assert.Equal(new object[] { "1.5", "2026-12-11T08:30:00.2500000", "AQID" }, new[] { log["IP_NO"], log["PC_NM"], log["LOG_MSG"] });
             Close(main);
