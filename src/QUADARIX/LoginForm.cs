@@ -95,7 +95,7 @@ namespace QUADARIX
             };
             #endregion
 
-            #region >> 로그인 버튼 클릭 이버트
+            #region >> 로그인 버튼 클릭 이벤트
             this.simpleButton_YES.Click += delegate
             {
                 this.LoginProc();
@@ -105,7 +105,7 @@ namespace QUADARIX
             #region >> PASSWD 입력 엔터 이벤트
             this.textEdit_PASSWD.KeyPress += delegate (Object sender, KeyPressEventArgs e)
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     this.LoginProc();
                 }
@@ -290,17 +290,17 @@ namespace QUADARIX
                     ConstClass._REMOTE_URL = "";
                 }
 
-                String[] F = Directory.GetFiles(
+                String[] tempFiles = Directory.GetFiles(
                     ConstClass._TEMP_PATH,
                     ConstClass._TEMP_FILE_HEADER,
                     SearchOption.TopDirectoryOnly
                 );
 
-                foreach (String File in F)
+                foreach (String tempFile in tempFiles)
                 {
                     try
                     {
-                        System.IO.File.Delete(File);
+                        File.Delete(tempFile);
                     }
                     catch
                     {
