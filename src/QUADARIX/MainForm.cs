@@ -344,13 +344,10 @@ namespace QUADARIX
 
             barLargeButtonItem_ScreenCapture.ItemClick += (sender, e) =>
             {
-                Point pWinPoint = this.PointToScreen(new Point(this.Location.X, 0));
-                Point pClientPoint = this.PointToScreen(new Point(0, this.Location.Y));
-
                 Bitmap bitmap = new Bitmap(this.Width, this.Height);
-                Graphics g = Graphics.FromImage((Image)bitmap);
+                Graphics g = Graphics.FromImage(bitmap);
                 g.CopyFromScreen(new Point(this.Bounds.X, this.Bounds.Y), new Point(0, 0), this.Size);
-                System.Windows.Forms.Clipboard.SetImage((Image)bitmap);
+                System.Windows.Forms.Clipboard.SetImage(bitmap);
 
                 if (MessageBox.Show("클립보드에 복사되었습니다. 그림판에 복사하실수가 있습니다.\n\n그림판을 실행하시겠습니까?", "화면캡쳐", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -657,7 +654,7 @@ namespace QUADARIX
                     ClientClass.CreateSqlParameter("SKIN_NAME", SqlDbType.NVarChar, skinName, ParameterDirection.Input),
                 };
 
-                ResultData rd = ClientClass.SetData("U3SaveClosingInfo", param);
+                ClientClass.SetData("U3SaveClosingInfo", param);
             }
             catch
             {
@@ -767,7 +764,7 @@ namespace QUADARIX
                     LangClass.SetH1Locale(System.Windows.Forms.Application.OpenForms[i] as DevExpress.XtraEditors.XtraForm);
                 }
 
-                string item_kor = UtilClass.isEqual(ConstClass._LOCALE, "vi-VN") == true ? "" :
+                string item_caption = UtilClass.isEqual(ConstClass._LOCALE, "vi-VN") == true ? "" :
                                           UtilClass.isEqual(ConstClass._LOCALE, "id-ID") == true ? "" :
                                           UtilClass.isEqual(ConstClass._LOCALE, "zh-CN") == true ? "" :
                                           UtilClass.isEqual(ConstClass._LOCALE, "en-US") == true ? "Menu Name" : "메뉴명";
@@ -778,7 +775,7 @@ namespace QUADARIX
                                            UtilClass.isEqual(locale, "en-US") == true ? "MENU_ENG" : "MENU_KOR";
 
                 treeListColumn_MENU_NM.FieldName = gridColumn_MENU_NM.FieldName = item_target;
-                treeListColumn_MENU_NM.Caption = gridColumn_MENU_NM.Caption = item_kor;
+                treeListColumn_MENU_NM.Caption = gridColumn_MENU_NM.Caption = item_caption;
 
                 defaultBarAndDockingController_Main.Controller.AppearancesBar.ItemsFont = new System.Drawing.Font(UtilClass.isEqual(locale, "ko-KR") == true ? "굴림체" : "Tahoma", 9f);
 
@@ -809,7 +806,7 @@ namespace QUADARIX
                     }
                     if (bar_MainMenu.ItemLinks[i].Item is DevExpress.XtraBars.BarSubItem)
                     {
-                        resetTopTownMenuLocale(bar_MainMenu.ItemLinks[i].Item as DevExpress.XtraBars.BarSubItem, item_target);
+                        resetTopDownMenuLocale(bar_MainMenu.ItemLinks[i].Item as DevExpress.XtraBars.BarSubItem, item_target);
                     }
                 }
             }
@@ -820,7 +817,7 @@ namespace QUADARIX
             }
         }
 
-        private void resetTopTownMenuLocale(DevExpress.XtraBars.BarSubItem subItem, string field)
+        private void resetTopDownMenuLocale(DevExpress.XtraBars.BarSubItem subItem, string field)
         {
             for (int i = 0; i < subItem.ItemLinks.Count; i++)
             {
@@ -829,7 +826,7 @@ namespace QUADARIX
 
                 if (subItem.ItemLinks[i].Item is DevExpress.XtraBars.BarSubItem)
                 {
-                    resetTopTownMenuLocale(subItem.ItemLinks[i].Item as DevExpress.XtraBars.BarSubItem, field);
+                    resetTopDownMenuLocale(subItem.ItemLinks[i].Item as DevExpress.XtraBars.BarSubItem, field);
                 }
             }
         }
@@ -1109,9 +1106,7 @@ namespace QUADARIX
                     if (UtilClass.isNull(errMsg))
                     {
                         //server url에서 다운로드
-                        string sDEVURL = ConstClass._DEPLOY_URL + devFName;
-                        Uri source = new Uri(sDEVURL);
-                        ClientClass._WEB_CLIENT.DownloadFile(source, Application.StartupPath + @"\" + devFName);
+                        ClientClass._WEB_CLIENT.DownloadFile(new Uri(ConstClass._DEPLOY_URL + devFName), fName);
                     }
                 }
                 else
@@ -1122,9 +1117,7 @@ namespace QUADARIX
                         if (UtilClass.isNull(errMsg))
                         {
                             //server url에서 다운로드
-                            string sDEVURL = ConstClass._DEPLOY_URL + devFName;
-                            Uri source = new Uri(sDEVURL);
-                            ClientClass._WEB_CLIENT.DownloadFile(source, Application.StartupPath + @"\" + devFName);
+                            ClientClass._WEB_CLIENT.DownloadFile(new Uri(ConstClass._DEPLOY_URL + devFName), fName);
                         }
                     }
                 }
@@ -1201,13 +1194,13 @@ namespace QUADARIX
                 barLargeButtonItem_Excel.Enabled = false;
                 return;
             }
-            barLargeButtonItem_Search.Enabled = (mdiForm.m_SEARCH_YN == 1 ? true : false);
-            barLargeButtonItem_New.Enabled = (mdiForm.m_NEW_YN == 1 ? true : false);
-            barLargeButtonItem_Refresh.Enabled = (mdiForm.m_REFRESH_YN == 1 ? true : false);
-            barLargeButtonItem_Delete.Enabled = (mdiForm.m_DELETE_YN == 1 ? true : false);
-            barLargeButtonItem_Save.Enabled = (mdiForm.m_SAVE_YN == 1 ? true : false);
-            barLargeButtonItem_Print.Enabled = (mdiForm.m_PRINT_YN == 1 ? true : false);
-            barLargeButtonItem_Excel.Enabled = (mdiForm.m_EXCEL_YN == 1 ? true : false);
+            barLargeButtonItem_Search.Enabled = mdiForm.m_SEARCH_YN == 1;
+            barLargeButtonItem_New.Enabled = mdiForm.m_NEW_YN == 1;
+            barLargeButtonItem_Refresh.Enabled = mdiForm.m_REFRESH_YN == 1;
+            barLargeButtonItem_Delete.Enabled = mdiForm.m_DELETE_YN == 1;
+            barLargeButtonItem_Save.Enabled = mdiForm.m_SAVE_YN == 1;
+            barLargeButtonItem_Print.Enabled = mdiForm.m_PRINT_YN == 1;
+            barLargeButtonItem_Excel.Enabled = mdiForm.m_EXCEL_YN == 1;
         }
 
         public override DataTable loadLayout(string nameSpace, string className)
