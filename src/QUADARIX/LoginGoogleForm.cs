@@ -109,8 +109,6 @@ namespace QUADARIX
                     catch { }
                 }
 
-                scopes = null;
-
                 this.DialogResult = DialogResult.Yes;
                 this.Close();
             }
