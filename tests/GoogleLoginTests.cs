@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -19,6 +20,8 @@ namespace Tests
             U3Class.m_USER = "U3BMMES";
             GoogleAuth.Server google = new GoogleAuth.Server(18734) { Account = "nobody@quadarix.example" };
             Environment.SetEnvironmentVariable("BROWSER", "curl -sL -o /dev/null");
+            string tempFile = Path.Combine(Path.GetTempPath(), "U3_" + Guid.NewGuid().ToString("N") + ".xls");
+            File.WriteAllText(tempFile, "");
 
             Func<bool> signIn = () =>
             {
@@ -38,6 +41,7 @@ namespace Tests
             Assert.Equal("QUADARIX 베트남 지점", main.Text);
             Assert.Equal("sales01", ConstClass._USR_ID);
             Assert.True(Field<TreeList>(main, "treeList_Menu").Nodes.All(n => n.Expanded));
+            Assert.False(File.Exists(tempFile));
             Close(main);
             google.Stop();
         }

@@ -23,6 +23,8 @@ namespace Tests
         public void Login_Messages_ThenRightPassword_OpensMainWindow()
         {
             StartServer();
+            string tempFile = Path.Combine(Path.GetTempPath(), "U3_" + Guid.NewGuid().ToString("N") + ".xls");
+            File.WriteAllText(tempFile, "");
             MainForm main = Open(FillLogin("", "admin", "1234"), FillLogin("0001", "", "1234"), FillLogin("0001", "admin", ""),
                                  FillLogin("0001", "admin", "9999"), FillLogin("0001", "Admin", "1234"));
 
@@ -37,6 +39,7 @@ namespace Tests
             Assert.Equal("0001", ConstClass._REG.GetValue("COMP_CD"));
             Assert.Equal("Admin", ConstClass._REG.GetValue("USR_ID"));
             Assert.Equal("프로그램 로그인 완료.", ServerData().Tables["SYS_LOG"].Rows[0]["LOG_MSG"]);
+            Assert.False(File.Exists(tempFile));
 
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");

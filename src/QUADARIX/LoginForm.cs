@@ -292,7 +292,7 @@ namespace QUADARIX
 
                 String[] tempFiles = Directory.GetFiles(
                     ConstClass._TEMP_PATH,
-                    ConstClass._TEMP_FILE_HEADER,
+                    ConstClass._TEMP_FILE_HEADER + "*",
                     SearchOption.TopDirectoryOnly
                 );
 

@@ -101,7 +101,7 @@ namespace QUADARIX
                 ConstClass._REMOTE_URL = dv.Count <= 0 ? "" : UtilClass.toStr(dv[0]["NO_CD_NM"], "");
 
                 //clean temp directory
-                String[] tempFiles = Directory.GetFiles(ConstClass._TEMP_PATH, ConstClass._TEMP_FILE_HEADER, System.IO.SearchOption.TopDirectoryOnly);
+                String[] tempFiles = Directory.GetFiles(ConstClass._TEMP_PATH, ConstClass._TEMP_FILE_HEADER + "*", System.IO.SearchOption.TopDirectoryOnly);
 
                 foreach (String tempFile in tempFiles)
                 {
