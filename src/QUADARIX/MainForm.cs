@@ -22,6 +22,7 @@ namespace QUADARIX
         public static string _EXPAND_MENU_LIST;
 
         DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo m_GridHitInfo = null;
+        Bitmap m_CaptureImage = null;
 
         public MainForm()
         {
@@ -345,9 +346,13 @@ namespace QUADARIX
             barLargeButtonItem_ScreenCapture.ItemClick += (sender, e) =>
             {
                 Bitmap bitmap = new Bitmap(this.Width, this.Height);
-                Graphics g = Graphics.FromImage(bitmap);
-                g.CopyFromScreen(new Point(this.Bounds.X, this.Bounds.Y), new Point(0, 0), this.Size);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    g.CopyFromScreen(new Point(this.Bounds.X, this.Bounds.Y), new Point(0, 0), this.Size);
                 System.Windows.Forms.Clipboard.SetImage(bitmap);
+                // 클립보드가 이미지를 들고 있는 동안 살려 두고, 다음 캡쳐가 대신하면 이전 이미지를 해제
+                if (m_CaptureImage != null)
+                    m_CaptureImage.Dispose();
+                m_CaptureImage = bitmap;
 
                 if (MessageBox.Show("클립보드에 복사되었습니다. 그림판에 복사하실수가 있습니다.\n\n그림판을 실행하시겠습니까?", "화면캡쳐", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
